@@ -218,15 +218,14 @@ namespace UHFReader28VBDemo
 
                     if (fCmdRet == 0)
                     {
-                        // Item 0 is removed, not the selected item. This matches only while the
-                        // selection is index 0, which the end of this method sets again.
-                        ComboBox_AlreadyOpenCOM.Items.RemoveAt(0);
+                        ComboBox_AlreadyOpenCOM.Items.RemoveAt(ComboBox_AlreadyOpenCOM.SelectedIndex);
 
                         // The next listed port is closed and then reopened at address 0xFF with
                         // the last fBaud used. Its new index goes into frmcomportindex, so later
                         // commands reach that port.
                         if (ComboBox_AlreadyOpenCOM.Items.Count != 0)
                         {
+                            ComboBox_AlreadyOpenCOM.SelectedIndex = 0;
                             m_strSendTmp = ComboBox_AlreadyOpenCOM.SelectedItem.ToString();
                             port = Convert.ToInt32(m_strSendTmp.Substring(3, m_strSendTmp.Length - 3));
                             StaticClassReaderB.CloseSpecComPort(port);

@@ -168,6 +168,24 @@ public class FormTests : IDisposable
     }
 
     [Fact]
+    public void ClosePortClosesTheSelectedPortAndKeepsTheOther()
+    {
+        Click("ClosePort");
+        Assert.Equal("Please Choose COM Port to close", messages.Last());
+        Assert.False(Get<Button>("Button3").Enabled);
+
+        File.WriteAllLines(tagFile, new[] { "E200AB" });
+        Open(" AUTO");
+        Open(" AUTO");
+        Click("ClosePort");
+        Assert.Equal(new[] { "COM1" }, Items("ComboBox_AlreadyOpenCOM"));
+        Assert.Equal("COM1", Get<ComboBox>("ComboBox_AlreadyOpenCOM").SelectedItem);
+
+        Click("Button3");
+        Assert.True(PumpUntil(() => Items("ListBox1").Contains("E200AB")));
+    }
+
+    [Fact]
     public void ClosingTheWindowClosesThePorts()
     {
         Open(" AUTO");
