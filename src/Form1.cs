@@ -155,9 +155,8 @@ namespace UHFReader28VBDemo
             if (fOpenComIndex != -1 && cmdRet != 53 && cmdRet != 48)
             {
                 ComboBox_AlreadyOpenCOM.Items.Add("COM" + Convert.ToString(fOpenComIndex));
-                // The new item is selected by moving the current selection one step forward. For
-                // the first port the selection goes from -1 to 0.
-                ComboBox_AlreadyOpenCOM.SelectedIndex = ComboBox_AlreadyOpenCOM.SelectedIndex + 1;
+                // The new item, the last one in the list, is selected.
+                ComboBox_AlreadyOpenCOM.SelectedIndex = ComboBox_AlreadyOpenCOM.Items.Count - 1;
                 Button1.Enabled = true;
                 Button2.Enabled = true;
                 Button3.Enabled = true;

@@ -117,6 +117,10 @@ public class FormTests : IDisposable
         Open(" COM5");
         Assert.Equal("COM Opened", messages.Last());
         Assert.Equal(new[] { "COM1", "COM2", "COM5" }, Items("ComboBox_AlreadyOpenCOM"));
+
+        opened.SelectedIndex = 0;
+        Open(" AUTO");
+        Assert.Equal("COM3", opened.SelectedItem);
     }
 
     [Fact]
