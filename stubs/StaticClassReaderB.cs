@@ -40,11 +40,12 @@ namespace ReaderB
             return 0;
         }
 
+        // An open port gives 53 from OpenComPort, so the search passes over it.
         public static int AutoOpenComPort(ref int port, ref byte comAdr, byte baud, ref int portIndex)
         {
             for (int p = 1; p <= 12; p++)
             {
-                if (!workModes.ContainsKey(p) && OpenComPort(p, ref comAdr, baud, ref portIndex) == 0)
+                if (OpenComPort(p, ref comAdr, baud, ref portIndex) == 0)
                 {
                     port = p;
                     return 0;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -48,7 +49,9 @@ public class FormTests : IDisposable
 
     private string[] Items(string name)
     {
-        return Get<ListControl>(name) is ComboBox combo ? combo.Items.Cast<string>().ToArray() : Get<ListBox>(name).Items.Cast<string>().ToArray();
+        ListControl list = Get<ListControl>(name);
+        IList items = list is ComboBox combo ? (IList)combo.Items : ((ListBox)list).Items;
+        return items.Cast<string>().ToArray();
     }
 
     private void Click(string name)
